@@ -286,10 +286,9 @@ public class AdsManager : MonoBehaviour
                         levelPopup.gameObject.GetComponent<UILevelPopup>().BeginBoosterClick(2);
                         break;
                     case 3:
-                        // Unlike cases 1 and 2, the incremented bomb count is shown in the UI but
-                        // not saved to GameData.
                         int beginBombBreaker = GameData.instance.GetBeginBombBreaker();
                         beginBombBreaker = beginBombBreaker + 1;
+                        GameData.instance.SaveBeginBombBreaker(beginBombBreaker);
                         levelPopup.gameObject.GetComponent<UILevelPopup>().number3.text = beginBombBreaker.ToString();
                         levelPopup.gameObject.GetComponent<UILevelPopup>().add3.gameObject.SetActive(false);
                         levelPopup.gameObject.GetComponent<UILevelPopup>().BeginBoosterClick(3);
@@ -420,6 +419,7 @@ public class AdsManager : MonoBehaviour
 
     public void onAdsOnWatchVideoInPopupBtnClick()
     {
+        AdsOnWatchVideoInPopup();
     }
 
 	public static void AdsOnWatchVideoInPopup(){

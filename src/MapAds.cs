@@ -9,6 +9,8 @@ public class MapAds : MonoBehaviour {
     {
         if (Configure.instance.isShowAds)
         {
+            AdsManager.Init();
+            AdsManager.AdsOnEnterMap();
         }
     }
 }
