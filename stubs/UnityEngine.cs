@@ -33,12 +33,10 @@ namespace UnityEngine
         {
             foreach (GameObject gameObject in GameObject.live)
             {
-                foreach (Component component in gameObject.components)
+                Component component = gameObject.GetComponent(type);
+                if (component != null)
                 {
-                    if (type.IsInstanceOfType(component))
-                    {
-                        return component;
-                    }
+                    return component;
                 }
             }
             return null;
@@ -151,14 +149,13 @@ namespace UnityEngine
 
         public T GetComponent<T>()
         {
-            foreach (Component component in components)
-            {
-                if (component is T found)
-                {
-                    return found;
-                }
-            }
-            return default(T);
+            return (T)(object)GetComponent(typeof(T));
+        }
+
+        /// <summary>The first component of that type, or null.</summary>
+        public Component GetComponent(Type type)
+        {
+            return components.Find(type.IsInstanceOfType);
         }
 
         /// <summary>Calls the method by name on every component that has it, as UnitySendMessage does.</summary>
