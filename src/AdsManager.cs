@@ -315,8 +315,12 @@ public class AdsManager : MonoBehaviour
                 UILosePopup.instance.Add5Moves();
                 break;
         }
-        // Requests the next rewarded video for the unit just used, then clears the current id.
-        loadIOSRewardVideoAd(AdsManager.CurrentAdsId);
+        // Requests the next rewarded video for the unit just used from the Android activity (the
+        // built-in controller loads its own), then clears the current id.
+        if (!Configure.instance.isSugarSmash)
+        {
+            loadAndroidRewardVideoAd(AdsManager.CurrentAdsId);
+        }
         AdsManager.CurrentAdsId = null;
     }
 

@@ -23,6 +23,7 @@ public class RewardTests : SceneTest
         Assert.Equal(5, GameData.instance.GetPlayerCoin());
         Assert.Equal("5", CoinLabel());
         Assert.Null(GameObject.Find("Free Coin"));
+        Assert.Equal(2, Count("Activity laodRewardVideo rewarded-video"));
     }
 
     [Fact]
