@@ -683,7 +683,7 @@ public class AdsManager : MonoBehaviour
     private static void SetBackgroundBeforeShowAd()
     {
         // A missing "music_on" key reads as 0 and counts as music off.
-        originBgmStatus = (PlayerPrefs.GetInt("music_on") == 1) ? true : false;
+        originBgmStatus = PlayerPrefs.GetInt("music_on") == 1;
         if (originBgmStatus)
         {
             AudioSource src = GameObject.Find("BackgroundMusic").GetComponent<AudioSource>();
